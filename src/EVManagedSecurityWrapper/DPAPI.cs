@@ -1,0 +1,125 @@
+namespace EVManagedSecurityWrapper {
+    using System;
+    using System.IO;
+    using System.Text;
+    
+    public partial class DPAPI {
+        
+        private static System.IntPtr NullPtr = new System.IntPtr(0);
+        
+        /// <summary>
+        /// Every overload that takes no KeyType protects under the user key.
+        /// </summary>
+        private static KeyType defaultKeyType = KeyType.UserKey;
+        
+        /// <summary>
+        /// Reads from the stream's current position to its end; the length must fit in an int or
+        /// Convert.ToInt32 throws. A single Read is assumed to fill the buffer.
+        /// </summary>
+        public static System.IO.Stream Encrypt(System.IO.Stream plainTextStream) {
+            byte[] data = null;
+            byte[] entropyBuffer = null;
+            byte[] entropy = null;
+            byte[] cipherText = null;
+            data = null;
+            // A one-byte zero entropy buffer is used; Decrypt(Stream) passes the same buffer, and
+            // data protected here only unprotects with it.
+            entropyBuffer = new byte[1];
+            entropyBuffer[0] = 0;
+            entropy = entropyBuffer;
+            data = new byte[(System.Convert.ToInt32(plainTextStream.Length) - System.Convert.ToInt32(plainTextStream.Position))];
+            plainTextStream.Read(data, 0, data.Length);
+            cipherText = DPAPI.Encrypt(defaultKeyType, data, entropy, string.Empty);
+            System.IO.Stream cipherTextStream = new System.IO.MemoryStream(cipherText);
+            return cipherTextStream;
+        }
+        
+        /// <summary>
+        /// Null text and entropy become empty strings; both are UTF-8 encoded and the protected
+        /// bytes are returned as Base64.
+        /// </summary>
+        public static string Encrypt(KeyType keyType, string plainText, string entropy, string description) {
+            if ((plainText == null)) {
+                plainText = string.Empty;
+            }
+            if ((entropy == null)) {
+                entropy = string.Empty;
+            }
+            return System.Convert.ToBase64String(DPAPI.Encrypt(keyType, new System.Text.UTF8Encoding().GetBytes(plainText), new System.Text.UTF8Encoding().GetBytes(entropy), description));
+        }
+        
+        public static string Encrypt(KeyType keyType, string plainText, string entropy) {
+            return DPAPI.Encrypt(keyType, plainText, entropy, string.Empty);
+        }
+        
+        public static string Encrypt(KeyType keyType, string plainText) {
+            KeyType requestedKeyType = keyType;
+            string text = plainText;
+            string empty = string.Empty;
+            return DPAPI.Encrypt(requestedKeyType, text, empty, empty);
+        }
+        
+        public static string Encrypt(string plainText) {
+            KeyType requestedKeyType = defaultKeyType;
+            string text = plainText;
+            string empty = string.Empty;
+            return DPAPI.Encrypt(requestedKeyType, text, empty, empty);
+        }
+        
+        /// <summary>
+        /// cipherText must be Base64 from the string Encrypt; entropy must match what was used
+        /// there, with null treated as empty.
+        /// </summary>
+        public static string Decrypt(string cipherText, string entropy, ref string description) {
+            if ((entropy == null)) {
+                entropy = string.Empty;
+            }
+            return new System.Text.UTF8Encoding().GetString(DPAPI.Decrypt(System.Convert.FromBase64String(cipherText), new System.Text.UTF8Encoding().GetBytes(entropy), ref description));
+        }
+        
+        public static string Decrypt(string cipherText, ref string description) {
+            return DPAPI.Decrypt(cipherText, string.Empty, ref description);
+        }
+        
+        /// <summary>
+        /// Counterpart of Encrypt(Stream): reads from the current position to the end and uses the
+        /// same one-byte zero entropy.
+        /// </summary>
+        public unsafe static System.IO.Stream Decrypt(System.IO.Stream cipherStream) {
+            byte[] cipherText = null;
+            byte[] entropyBuffer = null;
+            byte[] entropy = null;
+            byte[] temp = null;
+            System.IO.Stream tempStream;
+            char* noChars;
+            string description = null;
+            entropyBuffer = null;
+            entropy = null;
+            cipherText = new byte[(System.Convert.ToInt32(cipherStream.Length) - System.Convert.ToInt32(cipherStream.Position))];
+            cipherStream.Read(cipherText, 0, cipherText.Length);
+            noChars = null;
+            // Constructing a string from a null char pointer yields an empty string, so
+            // description starts empty before the native call fills it.
+            description = new string(noChars);
+            entropyBuffer = new byte[1];
+            entropyBuffer[0] = 0;
+            entropy = entropyBuffer;
+            temp = DPAPI.Decrypt(cipherText, entropy, ref description);
+            tempStream = new System.IO.MemoryStream(temp);
+            return tempStream;
+        }
+        
+        /// <summary>
+        /// Empty entropy here matches Encrypt(string), which also uses empty entropy.
+        /// </summary>
+        public unsafe static string Decrypt(string cipherText) {
+            string description;
+            char* noChars;
+            string emptyDescription = null;
+            noChars = null;
+            emptyDescription = new string(noChars);
+            description = emptyDescription;
+            return DPAPI.Decrypt(cipherText, string.Empty, ref description);
+        }
+    }
+}
