@@ -9,6 +9,13 @@ namespace EVManagedSecurityWrapper {
     public class CryptoKey : System.IDisposable {
         private unsafe CCryptoKey* pEVCryptoKey;
         
+        /// <summary>
+        /// Creates the native key object; it holds no key until DeriveKey.
+        /// </summary>
+        public unsafe CryptoKey() {
+            this.pEVCryptoKey = EVManagedAPI.CCalgoCryptoKey_Create();
+        }
+        
         public virtual void Dispose() {
             this.OnDispose(true);
             System.GC.SuppressFinalize(this);

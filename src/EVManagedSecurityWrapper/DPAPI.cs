@@ -3,6 +3,14 @@ namespace EVManagedSecurityWrapper {
     using System.IO;
     using System.Text;
     
+    /// <summary>
+    /// Which DPAPI key protects the data: the current user's or the machine's.
+    /// </summary>
+    public enum KeyType {
+        UserKey,
+        MachineKey,
+    }
+    
     public partial class DPAPI {
         
         private static System.IntPtr NullPtr = new System.IntPtr(0);
@@ -32,6 +40,34 @@ namespace EVManagedSecurityWrapper {
             cipherText = DPAPI.Encrypt(defaultKeyType, data, entropy, string.Empty);
             System.IO.Stream cipherTextStream = new System.IO.MemoryStream(cipherText);
             return cipherTextStream;
+        }
+        
+        /// <summary>
+        /// Protects as CryptProtectData does, with no UI, under the machine key for MachineKey. Null
+        /// data, entropy and description are taken as empty.
+        /// </summary>
+        public static byte[] Encrypt(KeyType keyType, byte[] plainText, byte[] entropy, string description) {
+            byte[] cipherText = null;
+            int flags = Crypt32.CRYPTPROTECT_UI_FORBIDDEN;
+            if ((keyType == KeyType.MachineKey)) {
+                flags = (flags | Crypt32.CRYPTPROTECT_LOCAL_MACHINE);
+            }
+            if (!Crypt32.CryptProtectData((plainText ?? new byte[0]), (description ?? string.Empty), (entropy ?? new byte[0]), NullPtr, NullPtr, flags, out cipherText)) {
+                throw new System.Runtime.InteropServices.COMException("Unable to encrypt data");
+            }
+            return cipherText;
+        }
+        
+        /// <summary>
+        /// Unprotects as CryptUnprotectData does and sets description to the one given to Encrypt;
+        /// wrong entropy or damaged data throws COMException.
+        /// </summary>
+        public static byte[] Decrypt(byte[] cipherText, byte[] entropy, ref string description) {
+            byte[] plainText = null;
+            if (!Crypt32.CryptUnprotectData(cipherText, out description, (entropy ?? new byte[0]), NullPtr, NullPtr, Crypt32.CRYPTPROTECT_UI_FORBIDDEN, out plainText)) {
+                throw new System.Runtime.InteropServices.COMException("Unable to decrypt data");
+            }
+            return plainText;
         }
         
         /// <summary>

@@ -29,5 +29,21 @@ namespace EVManagedSecurityWrapper {
         public static string GenerateRandomString() {
             return EVRandom.GenerateRandomString(128u);
         }
+        
+        public static byte[] GenerateRandomData(uint length) {
+            return EVManagedAPI.CCalgo_GenerateRandomData(length);
+        }
+        
+        /// <summary>
+        /// Each character is drawn uniformly from A-Z, a-z and 0-9.
+        /// </summary>
+        public static string GenerateRandomString(uint length) {
+            const string alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789";
+            char[] chars = new char[length];
+            for (int i = 0; (i < chars.Length); i++) {
+                chars[i] = alphabet[EVRandom.GenerateRandomNumber(0, (alphabet.Length - 1))];
+            }
+            return new string(chars);
+        }
     }
 }

@@ -113,6 +113,28 @@ namespace EVManagedSecurityWrapper {
         }
         
         /// <summary>
+        /// The digest of all bytes hashed into the current native object; reading it again gives
+        /// the same value.
+        /// </summary>
+        public unsafe byte[] Hash {
+            get {
+                this.InitHash();
+                return EVManagedAPI.CHashAlgorithm_GetHash(this.pManagementObj);
+            }
+        }
+        
+        /// <summary>
+        /// The algorithm's name, ':' and the digest in Base64, the form the string constructor
+        /// takes back.
+        /// </summary>
+        public unsafe string LabelledHash {
+            get {
+                this.InitHash();
+                return EVManagedAPI.CHashAlgorithm_GetLabelledHash(this.pManagementObj);
+            }
+        }
+        
+        /// <summary>
         /// Calls InitHash so CryptoKey.DeriveKey always gets a live native object.
         /// </summary>
         public unsafe CHashAlgorithm* HashAlgorithmObj {
@@ -153,6 +175,28 @@ namespace EVManagedSecurityWrapper {
                     continue;
                 }
                 break;
+            }
+        }
+        
+        private unsafe void HashBytes(byte[] buffer, int offset, int count) {
+            if ((this.pManagementObj == null)) {
+                throw new System.Runtime.InteropServices.COMException("CHashAlgorithm object not set");
+            }
+            EVManagedAPI.CHashAlgorithm_HashData(this.pManagementObj, buffer, offset, count);
+        }
+        
+        /// <summary>
+        /// Creates the native object when there is none, for the algorithm the constructor chose;
+        /// an unknown algorithm throws NTE_BAD_ALGID.
+        /// </summary>
+        private unsafe void InitHash() {
+            if ((this.pManagementObj == null)) {
+                CHashAlgorithm* ptr = null;
+                int hr = EVManagedAPI.CHashAlgorithm_Create(this.requiredAlgId, this.requiredNameOrLabelledHash, &ptr);
+                if ((hr < 0)) {
+                    throw new System.Runtime.InteropServices.COMException("Unable to create hash algorithm object", hr);
+                }
+                this.pManagementObj = ptr;
             }
         }
         
