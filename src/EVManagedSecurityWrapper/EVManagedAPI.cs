@@ -50,9 +50,7 @@ namespace EVManagedSecurityWrapper {
             for (int i = 0; (i < size); i++) {
                 ((byte*)p)[i] = 0;
             }
-            if ((state != null)) {
-                *(System.IntPtr*)p = GCHandle.ToIntPtr(GCHandle.Alloc(state));
-            }
+            EVManagedAPI.SetState((void*)p, state);
             return (void*)p;
         }
         
