@@ -48,21 +48,18 @@ namespace EVManagedSecurityWrapper {
         public byte[] ComputeHash(System.IO.Stream byteStream) {
             this.ResetHash();
             this.HashBytes(byteStream);
-            byte[] hash = this.Hash;
-            return hash;
+            return this.Hash;
         }
         
         public byte[] ComputeHash(byte[] buffer, int offset, int count) {
             this.ResetHash();
             this.HashBytes(buffer, offset, count);
-            byte[] hash = this.Hash;
-            return hash;
+            return this.Hash;
         }
         
         public byte[] ComputeHash(byte[] buffer) {
             // Throws if buffer is null, because Length is read before hashing.
-            byte[] hash = this.ComputeHash(buffer, 0, buffer.Length);
-            return hash;
+            return this.ComputeHash(buffer, 0, buffer.Length);
         }
         
         /// <summary>
@@ -72,27 +69,23 @@ namespace EVManagedSecurityWrapper {
         public string ComputeLabelledHash(System.IO.Stream byteStream) {
             this.ResetHash();
             this.HashBytes(byteStream);
-            string labelledHash = this.LabelledHash;
-            return labelledHash;
+            return this.LabelledHash;
         }
         
         public string ComputeLabelledHash(byte[] buffer, int offset, int count) {
             this.ResetHash();
             this.HashBytes(buffer, offset, count);
-            string labelledHash = this.LabelledHash;
-            return labelledHash;
+            return this.LabelledHash;
         }
         
         public string ComputeLabelledHash(byte[] buffer) {
-            string labelledHash = this.ComputeLabelledHash(buffer, 0, buffer.Length);
-            return labelledHash;
+            return this.ComputeLabelledHash(buffer, 0, buffer.Length);
         }
         
         public unsafe int HashAlgId {
             get {
                 this.InitHash();
-                int retVal = EVManagedAPI.CHashAlgorithm_GetHashAlgId(this.pManagementObj);
-                return retVal;
+                return EVManagedAPI.CHashAlgorithm_GetHashAlgId(this.pManagementObj);
             }
         }
         
@@ -140,8 +133,7 @@ namespace EVManagedSecurityWrapper {
         public unsafe CHashAlgorithm* HashAlgorithmObj {
             get {
                 this.InitHash();
-                CHashAlgorithm* ptr = this.pManagementObj;
-                return ptr;
+                return this.pManagementObj;
             }
         }
         
