@@ -5,18 +5,15 @@ namespace EVManagedSecurityWrapper {
         /// Range handling is done entirely by the native routine.
         /// </summary>
         public static int GenerateRandomNumber(int minValue, int maxValue) {
-            int theGenNo = EVManagedAPI.CCalgo_GenerateRandomNumber(minValue, maxValue);
-            return theGenNo;
+            return EVManagedAPI.CCalgo_GenerateRandomNumber(minValue, maxValue);
         }
         
         public static int GenerateRandomNumber(uint seed) {
-            int theGenNo = EVManagedAPI.CCalgo_GenerateRandomNumber(seed);
-            return theGenNo;
+            return EVManagedAPI.CCalgo_GenerateRandomNumber(seed);
         }
         
         public static int GenerateRandomNumber() {
-            int theGenNo = EVManagedAPI.CCalgo_GenerateRandomNumber();
-            return theGenNo;
+            return EVManagedAPI.CCalgo_GenerateRandomNumber();
         }
         
         /// <summary>
