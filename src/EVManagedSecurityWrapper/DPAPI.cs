@@ -25,21 +25,14 @@ namespace EVManagedSecurityWrapper {
         /// Convert.ToInt32 throws. A single Read is assumed to fill the buffer.
         /// </summary>
         public static System.IO.Stream Encrypt(System.IO.Stream plainTextStream) {
-            byte[] data = null;
-            byte[] entropyBuffer = null;
-            byte[] entropy = null;
-            byte[] cipherText = null;
-            data = null;
             // A one-byte zero entropy buffer is used; Decrypt(Stream) passes the same buffer, and
             // data protected here only unprotects with it.
-            entropyBuffer = new byte[1];
-            entropyBuffer[0] = 0;
-            entropy = entropyBuffer;
-            data = new byte[(System.Convert.ToInt32(plainTextStream.Length) - System.Convert.ToInt32(plainTextStream.Position))];
+            byte[] entropy = new byte[1];
+            entropy[0] = 0;
+            byte[] data = new byte[(System.Convert.ToInt32(plainTextStream.Length) - System.Convert.ToInt32(plainTextStream.Position))];
             plainTextStream.Read(data, 0, data.Length);
-            cipherText = DPAPI.Encrypt(defaultKeyType, data, entropy, string.Empty);
-            System.IO.Stream cipherTextStream = new System.IO.MemoryStream(cipherText);
-            return cipherTextStream;
+            byte[] cipherText = DPAPI.Encrypt(defaultKeyType, data, entropy, string.Empty);
+            return new System.IO.MemoryStream(cipherText);
         }
         
         /// <summary>
@@ -89,17 +82,11 @@ namespace EVManagedSecurityWrapper {
         }
         
         public static string Encrypt(KeyType keyType, string plainText) {
-            KeyType requestedKeyType = keyType;
-            string text = plainText;
-            string empty = string.Empty;
-            return DPAPI.Encrypt(requestedKeyType, text, empty, empty);
+            return DPAPI.Encrypt(keyType, plainText, string.Empty, string.Empty);
         }
         
         public static string Encrypt(string plainText) {
-            KeyType requestedKeyType = defaultKeyType;
-            string text = plainText;
-            string empty = string.Empty;
-            return DPAPI.Encrypt(requestedKeyType, text, empty, empty);
+            return DPAPI.Encrypt(defaultKeyType, plainText, string.Empty, string.Empty);
         }
         
         /// <summary>
@@ -121,40 +108,21 @@ namespace EVManagedSecurityWrapper {
         /// Counterpart of Encrypt(Stream): reads from the current position to the end and uses the
         /// same one-byte zero entropy.
         /// </summary>
-        public unsafe static System.IO.Stream Decrypt(System.IO.Stream cipherStream) {
-            byte[] cipherText = null;
-            byte[] entropyBuffer = null;
-            byte[] entropy = null;
-            byte[] temp = null;
-            System.IO.Stream tempStream;
-            char* noChars;
-            string description = null;
-            entropyBuffer = null;
-            entropy = null;
-            cipherText = new byte[(System.Convert.ToInt32(cipherStream.Length) - System.Convert.ToInt32(cipherStream.Position))];
+        public static System.IO.Stream Decrypt(System.IO.Stream cipherStream) {
+            byte[] cipherText = new byte[(System.Convert.ToInt32(cipherStream.Length) - System.Convert.ToInt32(cipherStream.Position))];
             cipherStream.Read(cipherText, 0, cipherText.Length);
-            noChars = null;
-            // Constructing a string from a null char pointer yields an empty string, so
-            // description starts empty before the native call fills it.
-            description = new string(noChars);
-            entropyBuffer = new byte[1];
-            entropyBuffer[0] = 0;
-            entropy = entropyBuffer;
-            temp = DPAPI.Decrypt(cipherText, entropy, ref description);
-            tempStream = new System.IO.MemoryStream(temp);
-            return tempStream;
+            string description = string.Empty;
+            byte[] entropy = new byte[1];
+            entropy[0] = 0;
+            byte[] plainText = DPAPI.Decrypt(cipherText, entropy, ref description);
+            return new System.IO.MemoryStream(plainText);
         }
         
         /// <summary>
         /// Empty entropy here matches Encrypt(string), which also uses empty entropy.
         /// </summary>
-        public unsafe static string Decrypt(string cipherText) {
-            string description;
-            char* noChars;
-            string emptyDescription = null;
-            noChars = null;
-            emptyDescription = new string(noChars);
-            description = emptyDescription;
+        public static string Decrypt(string cipherText) {
+            string description = string.Empty;
             return DPAPI.Decrypt(cipherText, string.Empty, ref description);
         }
     }
