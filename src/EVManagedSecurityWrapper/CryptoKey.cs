@@ -24,9 +24,9 @@ namespace EVManagedSecurityWrapper {
         public unsafe void DeriveKey(HashAlgorithm evHash, uint flags) {
             // A negative return is treated as a failure code and carried into the COMException, so
             // callers see the native error number.
-            int num = EVManagedAPI.CCalgoDeriveKey(this.pEVCryptoKey, evHash.HashAlgorithmObj, flags);
-            if ((num < 0)) {
-                throw new System.Runtime.InteropServices.COMException("Unable to derive key using the specified hash algorithm object", num);
+            int hr = EVManagedAPI.CCalgoDeriveKey(this.pEVCryptoKey, evHash.HashAlgorithmObj, flags);
+            if ((hr < 0)) {
+                throw new System.Runtime.InteropServices.COMException("Unable to derive key using the specified hash algorithm object", hr);
             }
         }
         
@@ -34,9 +34,9 @@ namespace EVManagedSecurityWrapper {
         /// Same as the two-argument overload with flags fixed at 16.
         /// </summary>
         public unsafe void DeriveKey(HashAlgorithm evHash) {
-            int num = EVManagedAPI.CCalgoDeriveKey(this.pEVCryptoKey, evHash.HashAlgorithmObj, 16);
-            if ((num < 0)) {
-                throw new System.Runtime.InteropServices.COMException("Unable to derive key using the specified hash algorithm object", num);
+            int hr = EVManagedAPI.CCalgoDeriveKey(this.pEVCryptoKey, evHash.HashAlgorithmObj, 16);
+            if ((hr < 0)) {
+                throw new System.Runtime.InteropServices.COMException("Unable to derive key using the specified hash algorithm object", hr);
             }
         }
         
